@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace LoggingUtilities.Tests
+{
+    public class TextFileLoggerTests
+    {
+        private static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        [Fact]
+        public void LogErrorCreatesTheFileAndKeepsEachReportInOrder()
+        {
+            string folder = NewFolder();
+            LoggerImplementation logger = new TextFileLogger("errors.log", folder);
+
+            logger.LogError("first");
+            logger.LogError("second");
+
+            // The read loop keeps its final null, written back as an empty line.
+            string nl = Environment.NewLine;
+            Assert.Equal("first" + nl + nl + "second", File.ReadAllText(Path.Combine(folder, "errors.log")));
+        }
+
+        [Fact]
+        public void LogErrorKeepsOnlyTheLast500EntriesRead()
+        {
+            string folder = NewFolder();
+            string path = Path.Combine(folder, "errors.log");
+            // 619 lines read back as 620 entries, the last one the reader's null.
+            File.WriteAllLines(path, Enumerable.Range(0, 619).Select(i => "line" + i));
+            LoggerImplementation logger = new TextFileLogger("errors.log", folder);
+
+            logger.LogError("new");
+
+            string nl = Environment.NewLine;
+            string kept = string.Concat(Enumerable.Range(120, 499).Select(i => "line" + i + nl));
+            Assert.Equal(kept + nl + "new", File.ReadAllText(path));
+        }
+    }
+}
