@@ -23,13 +23,11 @@ namespace LoggingUtilities
             // errorBox
             //
             this.errorBox.Dock = DockStyle.Fill;
-            this.errorBox.Name = "errorBox";
             //
             // frmException
             //
             this.ClientSize = new Size(640, 400);
             this.Controls.Add(this.errorBox);
-            this.Name = "frmException";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Error";
             this.ResumeLayout(false);
