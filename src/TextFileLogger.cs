@@ -63,7 +63,10 @@ namespace LoggingUtilities
                         do
                         {
                             str = objFileReader.ReadLine();
-                            exceptionList.Add(str);
+                            if (str != null)
+                            {
+                                exceptionList.Add(str);
+                            }
                         } while (str != null);
                     }
                 }

@@ -23,9 +23,7 @@ namespace LoggingUtilities.Tests
             logger.LogError("first");
             logger.LogError("second");
 
-            // The read loop keeps its final null, written back as an empty line.
-            string nl = Environment.NewLine;
-            Assert.Equal("first" + nl + nl + "second", File.ReadAllText(Path.Combine(folder, "errors.log")));
+            Assert.Equal("first" + Environment.NewLine + "second", File.ReadAllText(Path.Combine(folder, "errors.log")));
         }
 
         [Fact]
@@ -33,15 +31,14 @@ namespace LoggingUtilities.Tests
         {
             string folder = NewFolder();
             string path = Path.Combine(folder, "errors.log");
-            // 619 lines read back as 620 entries, the last one the reader's null.
-            File.WriteAllLines(path, Enumerable.Range(0, 619).Select(i => "line" + i));
+            File.WriteAllLines(path, Enumerable.Range(0, 620).Select(i => "line" + i));
             LoggerImplementation logger = new TextFileLogger("errors.log", folder);
 
             logger.LogError("new");
 
             string nl = Environment.NewLine;
-            string kept = string.Concat(Enumerable.Range(120, 499).Select(i => "line" + i + nl));
-            Assert.Equal(kept + nl + "new", File.ReadAllText(path));
+            string kept = string.Concat(Enumerable.Range(120, 500).Select(i => "line" + i + nl));
+            Assert.Equal(kept + "new", File.ReadAllText(path));
         }
     }
 }
