@@ -83,6 +83,10 @@ namespace LoggingUtilities
             {
                 objEL.ShowDialog(mainFormHandle);
             }
+
+            // A form shown with ShowDialog is not disposed when closed, nor is the font it was given.
+            objEL.Dispose();
+            objEL.errorBox.Font.Dispose();
         }
     }
 }
